@@ -1,0 +1,71 @@
+using System;
+using System.Threading;
+using System.Windows.Forms;
+using System.Runtime.InteropServices;
+
+namespace WindowsFormsApplication1
+{
+    public partial class GUIWindow : Form
+    {
+        private Thread t ;
+        [DllImport("DllCpuAndMemoryUsage.dll")]
+        public static extern int cpuUsage();
+        [DllImport("DllCpuAndMemoryUsage.dll")]
+        public static extern MEMORYSTATUSx86 memoryUsage();
+        private int cpu ;
+        private MEMORYSTATUSx86 mstat;
+        
+        public GUIWindow()
+        {
+            InitializeComponent();
+            // The loop in secondThread never returns, so polling runs in this thread instead of on
+            // the UI thread, where it would block the form.
+            t = new Thread(secondThread);
+            t.Start();
+        }
+        private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
+        {
+            this.Show();
+            this.WindowState = FormWindowState.Normal;
+            this.Activate();
+        }
+        private void secondThread()
+        {
+            while (true) {
+                cpu=cpuUsage();
+                mstat=memoryUsage();
+            }
+            
+        }
+        /// <summary>
+        /// Runs on the UI thread every 50 ms, showing the most recent values the background thread
+        /// has stored.
+        /// </summary>
+        private void timer1_Tick(object sender, EventArgs e)
+        {
+            labelCpuValue.Text = System.Convert.ToString(cpu)+'%' ;
+            // Dividing the byte counts by 1024 gives kilobytes, e.g. 8589934592 bytes shows as
+            // 8388608kb.
+            labelMemTotalValue.Text = System.Convert.ToString(@mstat.dwTotalPhys/1024) + "kb";
+            labelMemFreeValue.Text = System.Convert.ToString(@mstat.dwAvailPhys/1024) + "kb";
+           
+            labelPageFileTotalValue.Text = System.Convert.ToString(@mstat.dwTotalPageFile/1024) + "kb";
+            labelPageFileFreeValue.Text = System.Convert.ToString(@mstat.dwAvailPageFile/1024) + "kb";
+        }
+
+        private void Form1_Resize(object sender, EventArgs e)
+        {
+            if (WindowState == FormWindowState.Minimized)
+            {
+                this.Hide();
+            }
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // Ends the polling loop, which never exits on its own; the tray icon can still restore
+            // a hidden window, so closing the form is the point where polling stops.
+            t.Abort();
+        }
+    }
+}

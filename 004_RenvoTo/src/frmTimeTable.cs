@@ -1,0 +1,100 @@
+using System;
+using System.Windows.Forms;
+
+namespace RenvoTo
+{
+    public partial class frmTimeTable : Form
+    {
+        public frmTimeTable()
+        {
+            InitializeComponent();
+        }
+
+        // обработка кнопки отмены
+        private void btnCancel_Click(object sender, EventArgs e)
+        {   // простое закрытие формы
+            DestroyHandle();
+        }
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            // если выбрано указания времени в секундах
+            if (rbtnOtherTime.Checked)
+            {   // записываем время
+                // Both fields get the same value. FileMode.Create overwrites any earlier
+                // timer.txt.
+                frmMain.time = frmMain.currentTime = int.Parse(tbxTimeInSeconds.Text);
+                // создаем файл для записи в него времени
+                // по которому будет срабатывать отправка новостей
+                System.IO.FileStream fs =
+                    new System.IO.FileStream(frmMain.mainDirectory + "timer.txt",
+                    System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
+                sw.Write(tbxTimeInSeconds.Text);
+                // Closing the writer flushes the text into the file before the stream is closed.
+                sw.Close();
+                fs.Close();
+            }
+            else
+            {
+                frmMain.time = frmMain.currentTime = res;
+
+                System.IO.FileStream fs =
+                    new System.IO.FileStream(frmMain.mainDirectory + "timer.txt",
+                    System.IO.FileMode.Create, System.IO.FileAccess.Write);
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
+                sw.Write(res.ToString());
+                sw.Close();
+                fs.Close();
+            }
+            DestroyHandle();
+        }
+
+        /// <summary>
+        /// The default of 60 matches rbtnEveryMinute, which is checked at design time. Pressing OK
+        /// without touching the options stores 60.
+        /// </summary>
+        long res = 60;
+
+        private void rbtnEveryMinute_CheckedChanged(object sender, EventArgs e)
+        {
+            res = 60;
+            tbxTimeInSeconds.Visible = false;
+        }
+
+        private void rbtnEveryHour_CheckedChanged(object sender, EventArgs e)
+        {
+            res = 3600;
+            tbxTimeInSeconds.Visible = false;
+        }
+
+        private void rbtnEveryDay_CheckedChanged(object sender, EventArgs e)
+        {
+            // 3600 * 24 = 86400 seconds.
+            res = 3600 * 24;
+            tbxTimeInSeconds.Visible = false;
+        }
+
+        private void rbtnEveryThreeDays_CheckedChanged(object sender, EventArgs e)
+        {
+            // 3600 * 24 * 3 = 259200 seconds.
+            res = 3600 * 24 * 3;
+            tbxTimeInSeconds.Visible = false;
+        }
+
+        private void rbtnEveryWeek_CheckedChanged(object sender, EventArgs e)
+        {
+            // 3600 * 24 * 7 = 604800 seconds.
+            res = 3600 * 24 * 7;
+            tbxTimeInSeconds.Visible = false;
+        }
+
+        /// <summary>
+        /// Only shows the text box and leaves res unchanged. When this option is checked, OK reads
+        /// the text box instead.
+        /// </summary>
+        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        {
+            tbxTimeInSeconds.Visible = true;
+        }
+    }
+}
