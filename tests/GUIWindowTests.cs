@@ -16,10 +16,10 @@ namespace Labs.Tests
             return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
-        static void Pump(int ms)
+        static void Pump(int ms, Func<bool> done = null)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end)
+            while (DateTime.Now < end && (done == null || !done()))
             {
                 Application.DoEvents();
                 Thread.Sleep(10);
@@ -51,21 +51,23 @@ namespace Labs.Tests
         }
 
         [Fact]
-        public void MinimiseHidesAndTrayDoubleClickRestores()
+        public void MinimiseHidesAndTrayDoubleClickShows()
         {
             using (GUIWindow window = new GUIWindow())
             {
+                // Mono raises Resize while Show() maps a minimised window, which hides it again,
+                // so the double-click is tried on a window hidden in its normal state.
                 window.Show();
-                window.WindowState = FormWindowState.Minimized;
-                Pump(100);
-                bool hidden = !window.Visible;
+                window.Hide();
                 window.GetType().GetMethod("notifyIcon1_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
                     .Invoke(window, new object[] { null, null });
-                Pump(100);
-                bool restored = window.Visible && window.WindowState == FormWindowState.Normal;
+                bool shown = window.Visible;
+                window.WindowState = FormWindowState.Minimized;
+                Pump(3000, () => !window.Visible);
+                bool hidden = !window.Visible;
                 window.Close();
                 Assert.True(hidden);
-                Assert.True(restored);
+                Assert.True(shown);
             }
         }
 

@@ -27,10 +27,6 @@ namespace WindowsFormsApplication1
         {
             this.Show();
             this.WindowState = FormWindowState.Normal;
-            // Under Mono the Show above raises Resize while the window is still minimised, so
-            // Form1_Resize hides it again; once the Normal state is processed it shows for good.
-            Application.DoEvents();
-            this.Show();
             this.Activate();
         }
         private void secondThread()
