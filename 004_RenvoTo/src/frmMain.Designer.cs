@@ -109,6 +109,7 @@ namespace RenvoTo
             this.alarmToolStripMenuItem.Name = "alarmToolStripMenuItem";
             this.alarmToolStripMenuItem.Size = new System.Drawing.Size(84, 20);
             this.alarmToolStripMenuItem.Text = "Расписание";
+            this.alarmToolStripMenuItem.Click += new System.EventHandler(this.alarmToolStripMenuItem_Click);
 
             this.btnDownloadRSS.BackColor = System.Drawing.SystemColors.ControlDarkDark;
             this.btnDownloadRSS.Font = new System.Drawing.Font("Microsoft Sans Serif", 9F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, 204);

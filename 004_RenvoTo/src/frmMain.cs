@@ -44,22 +44,29 @@ namespace RenvoTo
         }
 
         /// <summary>
-        /// Loads both lists from disk and then fills the menus. If either file is missing,
-        /// FileMode.Open throws and the lists keep their empty defaults.
+        /// Loads both lists from disk and then fills the menus. A list whose file is missing
+        /// keeps its empty default.
         /// </summary>
         private void frmMain_Load(object sender, EventArgs e)
         {
             BinaryFormatter bFormatter = new BinaryFormatter();
+            FileStream fStream;
             // If Deserialize throws, the stream is not closed because there is no using or finally
             // block.
-            FileStream fStream = new FileStream(mainDirectory + "users.bin", FileMode.Open, FileAccess.Read);
-            users = (List<UserClass>)bFormatter.Deserialize(fStream);
-            fStream.Close();
+            if (File.Exists(mainDirectory + "users.bin"))
+            {
+                fStream = new FileStream(mainDirectory + "users.bin", FileMode.Open, FileAccess.Read);
+                users = (List<UserClass>)bFormatter.Deserialize(fStream);
+                fStream.Close();
+            }
 
             bFormatter = new BinaryFormatter();
-            fStream = new FileStream(mainDirectory + "categories.bin", FileMode.Open, FileAccess.Read);
-            categories = (List<CategoryClass>)bFormatter.Deserialize(fStream);
-            fStream.Close();
+            if (File.Exists(mainDirectory + "categories.bin"))
+            {
+                fStream = new FileStream(mainDirectory + "categories.bin", FileMode.Open, FileAccess.Read);
+                categories = (List<CategoryClass>)bFormatter.Deserialize(fStream);
+                fStream.Close();
+            }
 
             RefreshMenuUsers();
             RefreshMenuCategories();
@@ -377,6 +384,15 @@ namespace RenvoTo
                     TSmenuItemMails.DropDownItems.Add(TSmenuItemURL);
                 }
             }
+        }
+
+        /// <summary>
+        /// Opens the mailing schedule, which sets time and currentTime and writes timer.txt.
+        /// </summary>
+        private void alarmToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            frmTimeTable timeTable = new frmTimeTable();
+            timeTable.Show();
         }
 
         private ServiceControl.ServerController.ServiceControl controller;
