@@ -51,23 +51,21 @@ namespace Labs.Tests
         }
 
         [Fact]
-        public void MinimiseHidesAndTrayDoubleClickShows()
+        public void MinimiseHidesAndTrayDoubleClickRestores()
         {
             using (GUIWindow window = new GUIWindow())
             {
-                // Mono raises Resize while Show() maps a minimised window, which hides it again,
-                // so the double-click is tried on a window hidden in its normal state.
                 window.Show();
-                window.Hide();
-                window.GetType().GetMethod("notifyIcon1_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(window, new object[] { null, null });
-                bool shown = window.Visible;
                 window.WindowState = FormWindowState.Minimized;
                 Pump(3000, () => !window.Visible);
                 bool hidden = !window.Visible;
+                window.GetType().GetMethod("notifyIcon1_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(window, new object[] { null, null });
+                Pump(500);
+                bool restored = window.Visible && window.WindowState == FormWindowState.Normal;
                 window.Close();
                 Assert.True(hidden);
-                Assert.True(shown);
+                Assert.True(restored);
             }
         }
 

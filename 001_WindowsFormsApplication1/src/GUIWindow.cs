@@ -25,9 +25,13 @@ namespace WindowsFormsApplication1
         }
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
+            // Under Mono, Show() raises Resize while the window is still minimised, and
+            // Form1_Resize would hide it again, so that handler waits until the restore is done.
+            this.Resize -= Form1_Resize;
             this.Show();
             this.WindowState = FormWindowState.Normal;
             this.Activate();
+            this.Resize += Form1_Resize;
         }
         private void secondThread()
         {
