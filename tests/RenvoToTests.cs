@@ -227,9 +227,10 @@ namespace Labs.Tests
             File.WriteAllText(feed, "<rss><channel><title>T</title>" +
                 "<item><title>First news</title><link>http://a/1</link><pubDate>Mon, 01 Jan 2024</pubDate></item>" +
                 "</channel></rss>");
+            // an unreadable feed is skipped
+            Category("Broken", dir + "missing.rss");
             Category("IT", feed);
-            Category("Other", feed);
-            User("Ann", "ann@localhost", "IT");
+            User("Ann", "ann@localhost", "Broken", "IT");
             File.WriteAllText(dir + "timer.txt", "1");
             List<string> mails = new List<string>();
             TcpListener listener = new TcpListener(IPAddress.Loopback, 2526);
@@ -252,7 +253,7 @@ namespace Labs.Tests
             Assert.Contains("RCPT TO:<ann@localhost>", mail);
             Assert.Contains("First news", mail);
             Assert.True(File.Exists(dir + "categories.bin"));
-            Assert.Single(frmMain.categories[0].OldRSS);
+            Assert.Single(frmMain.categories[1].OldRSS);
         }
 
         /// <summary>
