@@ -1,5 +1,4 @@
 using System;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using WindowsFormsApplication1;
@@ -11,11 +10,6 @@ namespace Labs.Tests
 {
     public class GUIWindowTests
     {
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         static void Pump(int ms, Func<bool> done = null)
         {
             DateTime end = DateTime.Now.AddMilliseconds(ms);
@@ -33,8 +27,8 @@ namespace Labs.Tests
             {
                 window.Show();
                 Pump(1500);
-                string cpu = Field<Label>(window, "labelCpuValue").Text;
-                string total = Field<Label>(window, "labelMemTotalValue").Text;
+                string cpu = Reflect.Field<Label>(window, "labelCpuValue").Text;
+                string total = Reflect.Field<Label>(window, "labelMemTotalValue").Text;
                 window.Close();
                 Assert.EndsWith("%", cpu);
                 Assert.InRange(int.Parse(cpu.TrimEnd('%')), 0, 100);
@@ -59,8 +53,7 @@ namespace Labs.Tests
                 window.WindowState = FormWindowState.Minimized;
                 Pump(3000, () => !window.Visible);
                 bool hidden = !window.Visible;
-                window.GetType().GetMethod("notifyIcon1_MouseDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(window, new object[] { null, null });
+                Reflect.Call(window, "notifyIcon1_MouseDoubleClick", null);
                 Pump(500);
                 bool restored = window.Visible && window.WindowState == FormWindowState.Normal;
                 window.Close();
@@ -74,7 +67,7 @@ namespace Labs.Tests
         {
             GUIWindow window = new GUIWindow();
             window.Show();
-            Thread poller = Field<Thread>(window, "t");
+            Thread poller = Reflect.Field<Thread>(window, "t");
             Assert.True(poller.IsAlive);
             window.Close();
             Assert.True(poller.Join(5000));

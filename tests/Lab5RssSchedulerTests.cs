@@ -22,14 +22,6 @@ namespace Labs.Tests
             return new RssChannel(path, true);
         }
 
-        static string Build(string name, List<RssChannel> channels, params UserChannelData[] chosen)
-        {
-            Client client = new Client();
-            client.ClientName = name;
-            client.checkedChanel.AddRange(chosen);
-            HtmlNewsBuilder builder = new HtmlNewsBuilder(ref channels, client);
-            return builder.BuildHtml();
-        }
 
         [Fact]
         public void ReadNewsGivesTitleItemsAndDistinctCategories()
@@ -84,7 +76,11 @@ namespace Labs.Tests
         {
             UserChannelData chosen = new UserChannelData(0);
             chosen.categoryList.Add("weather");
-            string html = Build("Bob", new List<RssChannel> { Channel() }, chosen);
+            Client client = new Client();
+            client.ClientName = "Bob";
+            client.checkedChanel.Add(chosen);
+            List<RssChannel> channels = new List<RssChannel> { Channel() };
+            string html = new HtmlNewsBuilder(ref channels, client).BuildHtml();
             Assert.DoesNotContain("<h4>", html);
             Assert.StartsWith("<html>", html);
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
-using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using System.Xml;
@@ -55,11 +54,6 @@ namespace Labs.Tests
             return box;
         }
 
-        static object Private(object o, string name)
-        {
-            return o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        }
-
         [Fact]
         public void StartLoadsSavedListsIntoTheMenusAndAFirstStartHasEmptyLists()
         {
@@ -77,8 +71,8 @@ namespace Labs.Tests
             using (frmMain form = new frmMain())
             {
                 form.Show();
-                ToolStripMenuItem categories = (ToolStripMenuItem)Private(form, "categoriesToolStripMenuItem");
-                ToolStripMenuItem users = (ToolStripMenuItem)Private(form, "UsersToolStripMenuItem");
+                ToolStripMenuItem categories = Reflect.Field<ToolStripMenuItem>(form, "categoriesToolStripMenuItem");
+                ToolStripMenuItem users = Reflect.Field<ToolStripMenuItem>(form, "UsersToolStripMenuItem");
                 Assert.Equal("IT", categories.DropDownItems[0].Text);
                 Assert.Equal("http://127.0.0.1/it.rss", ((ToolStripMenuItem)categories.DropDownItems[0]).DropDownItems[0].Text);
                 Assert.Equal("Ann", users.DropDownItems[0].Text);
@@ -190,17 +184,17 @@ namespace Labs.Tests
         {
             frmTimeTable form = new frmTimeTable();
             form.Show();
-            ((RadioButton)Private(form, "rbtnOtherTime")).Checked = true;
-            ((TextBox)Private(form, "tbxTimeInSeconds")).Text = "15";
-            ((Button)Private(form, "btnOK")).PerformClick();
+            Reflect.Field<RadioButton>(form, "rbtnOtherTime").Checked = true;
+            Reflect.Field<TextBox>(form, "tbxTimeInSeconds").Text = "15";
+            Reflect.Field<Button>(form, "btnOK").PerformClick();
             Assert.Equal(15, frmMain.time);
             Assert.Equal(15, frmMain.currentTime);
             Assert.Equal("15", File.ReadAllText(dir + "timer.txt"));
 
             form = new frmTimeTable();
             form.Show();
-            ((RadioButton)Private(form, "rbtnEveryHour")).Checked = true;
-            ((Button)Private(form, "btnOK")).PerformClick();
+            Reflect.Field<RadioButton>(form, "rbtnEveryHour").Checked = true;
+            Reflect.Field<Button>(form, "btnOK").PerformClick();
             Assert.Equal(3600, frmMain.time);
         }
 

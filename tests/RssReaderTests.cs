@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using RssReader;
@@ -20,11 +19,6 @@ namespace Labs.Tests
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".rss");
             File.WriteAllText(path, xml);
             return path;
-        }
-
-        static T Field<T>(object o, string name)
-        {
-            return (T)o.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         [Fact]
@@ -55,8 +49,8 @@ namespace Labs.Tests
             {
                 dialog.Shown += (s, e) =>
                 {
-                    Field<TextBox>(dialog, "textBoxURL").Text = "http://127.0.0.1/feed.rss";
-                    Field<Button>(dialog, "buttonOK").PerformClick();
+                    Reflect.Field<TextBox>(dialog, "textBoxURL").Text = "http://127.0.0.1/feed.rss";
+                    Reflect.Field<Button>(dialog, "buttonOK").PerformClick();
                 };
                 Assert.Equal(DialogResult.OK, dialog.ShowDialog());
                 Assert.Equal("http://127.0.0.1/feed.rss", dialog.ChannelURL);
@@ -70,13 +64,13 @@ namespace Labs.Tests
             channel.ReadNews();
             using (ViewNews view = new ViewNews(channel.news))
             {
-                ListView list = Field<ListView>(view, "listViewNews");
+                ListView list = Reflect.Field<ListView>(view, "listViewNews");
                 Assert.Equal(2, list.Items.Count);
                 Assert.Equal("First", list.Items[0].Text);
                 Assert.Equal("Mon, 01 Jan 2024", list.Items[0].SubItems[1].Text);
             }
             using (Browser browser = new Browser(channel.news[0].Discription))
-                Assert.Equal("One & more", Field<TextBox>(browser, "textBoxDescription").Text);
+                Assert.Equal("One & more", Reflect.Field<TextBox>(browser, "textBoxDescription").Text);
         }
 
         [Fact]
@@ -101,13 +95,12 @@ namespace Labs.Tests
             using (RssReader.RssReader form = new RssReader.RssReader())
             {
                 form.Show();
-                Field<List<RssChannel>>(form, "channelList").Add(channel);
-                ListView list = Field<ListView>(form, "listViewChannel");
+                Reflect.Field<List<RssChannel>>(form, "channelList").Add(channel);
+                ListView list = Reflect.Field<ListView>(form, "listViewChannel");
                 list.Items.Add(channel.title).Selected = true;
                 // ReadNews keeps the file open, so the changed feed is a new file
                 channel.URL = FeedFile(Feed.Replace("<item><title>Second</title></item>", ""));
-                form.GetType().GetMethod("updateNewsToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                    .Invoke(form, new object[] { null, EventArgs.Empty });
+                Reflect.Call(form, "updateNewsToolStripMenuItem_Click", EventArgs.Empty);
                 Assert.Single(channel.news);
             }
         }
@@ -117,8 +110,7 @@ namespace Labs.Tests
         {
             RssReader.RssReader form = new RssReader.RssReader();
             form.Show();
-            form.GetType().GetMethod("exitToolStripMenuItem_Click", BindingFlags.NonPublic | BindingFlags.Instance)
-                .Invoke(form, new object[] { null, EventArgs.Empty });
+            Reflect.Call(form, "exitToolStripMenuItem_Click", EventArgs.Empty);
             Assert.True(form.IsDisposed);
         }
 
