@@ -125,8 +125,10 @@ namespace Labs.Tests
             frmDeleteItems form = new frmDeleteItems();
             form.Text = "Удалить категории";
             form.gbxDeleteUsers.Controls.Add(Box("IT"));
-            form.DeleteCategories();
+            Reflect.Call(form, "btnDeleteUsers_Click", EventArgs.Empty);
             Assert.Equal("News", Assert.Single(frmMain.categories).CategoryName);
+            using (FileStream fs = File.OpenRead(dir + "users.bin"))
+                frmMain.users = (List<UserClass>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(fs);
             Assert.Equal(new[] { "News" }, frmMain.users[0].GetCategories);
         }
 

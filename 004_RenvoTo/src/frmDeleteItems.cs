@@ -26,6 +26,7 @@ namespace RenvoTo
             {
                 DeleteCategories();
                 frmMain.SerializeCategories();
+                frmMain.SerializeUsers();
             }
             else
             {
