@@ -127,8 +127,10 @@ namespace Labs.Tests
             form.gbxDeleteUsers.Controls.Add(Box("IT"));
             Reflect.Call(form, "btnDeleteUsers_Click", EventArgs.Empty);
             Assert.Equal("News", Assert.Single(frmMain.categories).CategoryName);
-            using (FileStream fs = File.OpenRead(dir + "users.bin"))
-                frmMain.users = (List<UserClass>)new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Deserialize(fs);
+            // a restart reads the subscribers back from users.bin
+            frmMain.users = new List<UserClass>();
+            using (frmMain restarted = new frmMain())
+                restarted.Show();
             Assert.Equal(new[] { "News" }, frmMain.users[0].GetCategories);
         }
 
