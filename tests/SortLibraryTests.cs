@@ -38,6 +38,8 @@ namespace Labs.Tests
             Assert.Equal(new[] { "banana", "date", "kiwi" }, File.ReadAllLines(chunks[1]));
             // the last word ends at end of file, with no trailing space
             Assert.Equal(new[] { "plum" }, File.ReadAllLines(chunks[2]));
+            // the input file is released: it can be written again
+            File.WriteAllText("in.txt", "fig");
         }
 
         [Fact]
@@ -45,8 +47,12 @@ namespace Labs.Tests
         {
             string text = "m c x a q b z e k d";
             File.WriteAllText("in.txt", text);
-            Merge.MergeFile(Partition.PartitionFile("in.txt"), "out.txt");
+            List<string> chunks = Partition.PartitionFile("in.txt");
+            Merge.MergeFile(chunks, "out.txt");
             Assert.Equal(text.Split(' ').OrderBy(w => w), File.ReadAllLines("out.txt"));
+            // the chunks are released: they can be written again
+            foreach (string chunk in chunks)
+                File.WriteAllText(chunk, "a");
         }
 
         [Fact]

@@ -43,15 +43,17 @@ namespace SortLibrary
 
         public static void MergeFile(List<string> path_list, string path_result)
         {
+            List<StreamReader> sr_list = new List<StreamReader>();
+            StreamWriter sw = null;
             try
             {
                 List<FileStream> fs_list = new List<FileStream>();
-                List<StreamReader> sr_list = new List<StreamReader>();
 
+                // Each reader reads through its chunk's stream, so closing the reader releases it.
                 foreach (string s in path_list)
                 {
                     fs_list.Add(new FileStream(s, FileMode.Open, FileAccess.Read));
-                    sr_list.Add(new StreamReader(s));
+                    sr_list.Add(new StreamReader(fs_list[fs_list.Count - 1]));
                 }
 
                 List<string> text_line = new List<string>();
@@ -59,7 +61,7 @@ namespace SortLibrary
                 foreach (StreamReader sr in sr_list)
                     text_line.Add(sr.ReadLine());
                 FileStream fs_result = new FileStream(path_result, FileMode.Create, FileAccess.Write);
-                StreamWriter sw = new StreamWriter(fs_result);
+                sw = new StreamWriter(fs_result);
 
                 int min_index = 0;
 
@@ -80,14 +82,18 @@ namespace SortLibrary
                 foreach (string s in text_line)
                     if (s != null)
                         sw.WriteLine(s);
-                sw.Close();
-
-                foreach (StreamReader sr in sr_list)
-                    sr.Close();
             }
             catch(Exception ex)
             {
                 MessageBox.Show(ex.ToString());
+            }
+            finally
+            {
+                // The chunks and the result file are released on the error path too.
+                foreach (StreamReader sr in sr_list)
+                    sr.Close();
+                if (sw != null)
+                    sw.Close();
             }
         }
 

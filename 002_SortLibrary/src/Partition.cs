@@ -30,6 +30,7 @@ namespace SortLibrary
 
         public static List<string> PartitionFile(string path)
         {
+            StreamReader sr = null;
             try
             {
                 List<string> result_paths = new List<string>();
@@ -41,8 +42,10 @@ namespace SortLibrary
                 int file_number = 0;
                 int int_temp = 0;
 
+                // The chunk folder is created when it is missing.
+                Directory.CreateDirectory(result_path);
                 FileStream fs = new FileStream(path, FileMode.Open, FileAccess.Read);
-                StreamReader sr = new StreamReader(fs);
+                sr = new StreamReader(fs);
 
                 while (sr.Peek() != -1)
                 {
@@ -94,6 +97,15 @@ namespace SortLibrary
                 // Errors are shown to the user and reported to the caller as a null result.
                 MessageBox.Show(ex.ToString());
                 return null;
+            }
+            finally
+            {
+                // The input file and the last chunk are released whether partitioning succeeded
+                // or failed.
+                if (sr != null)
+                    sr.Close();
+                if (sw != null)
+                    sw.Close();
             }
         }
     }
