@@ -35,6 +35,8 @@ namespace Labs.Tests
             Assert.Equal("sport", channel.news[2].Category);
             // an item without a category adds null once
             Assert.Equal(new[] { "food", "sport", null }, channel.category);
+            // the feed file is released: it can be written again
+            File.WriteAllText(channel.URL, Feed);
             channel.ReadNews();
             Assert.Equal(4, channel.news.Count);
             Assert.Equal(3, channel.category.Count);

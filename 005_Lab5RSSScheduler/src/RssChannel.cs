@@ -47,14 +47,14 @@ namespace Lab5RSS_Scheduler
                     // before.
                     return;
                 }
-                reader = new StreamReader(URL);
-                doc.LoadXml(reader.ReadToEnd());
+                using (reader = new StreamReader(URL))
+                    doc.LoadXml(reader.ReadToEnd());
             }
             else
             {
-                WebClient webClient = new WebClient();
-                reader = new StreamReader(webClient.OpenRead(URL));
-                doc.LoadXml(reader.ReadToEnd());
+                using (WebClient webClient = new WebClient())
+                using (reader = new StreamReader(webClient.OpenRead(URL)))
+                    doc.LoadXml(reader.ReadToEnd());
             }
             ParseNews(doc);
             // Categories are only appended, so names from earlier reads stay even if the feed
@@ -89,8 +89,9 @@ namespace Lab5RSS_Scheduler
         {
             XmlNode rootNode = doc.DocumentElement;
             XmlNode titleNode = rootNode.SelectSingleNode("channel/title");
-            // Throws if the feed has no channel/title element.
-            title = titleNode.InnerText;
+            // A feed with no channel/title element keeps the title it had.
+            if (titleNode != null)
+                title = titleNode.InnerText;
             XmlNodeList nodeList = rootNode.SelectNodes("channel/item");
             foreach (XmlNode node in nodeList)
             {
