@@ -98,8 +98,7 @@ namespace Labs.Tests
                 Reflect.Field<List<RssChannel>>(form, "channelList").Add(channel);
                 ListView list = Reflect.Field<ListView>(form, "listViewChannel");
                 list.Items.Add(channel.title).Selected = true;
-                // ReadNews keeps the file open, so the changed feed is a new file
-                channel.URL = FeedFile(Feed.Replace("<item><title>Second</title></item>", ""));
+                File.WriteAllText(channel.URL, Feed.Replace("<item><title>Second</title></item>", ""));
                 Reflect.Call(form, "updateNewsToolStripMenuItem_Click", EventArgs.Empty);
                 Assert.Single(channel.news);
             }
@@ -115,10 +114,12 @@ namespace Labs.Tests
         }
 
         [Fact]
-        public void AFeedWithoutChannelTitleThrows()
+        public void AFeedWithoutChannelTitleStillGivesItsNews()
         {
             RssChannel channel = new RssChannel(FeedFile("<rss><channel><item><title>x</title></item></channel></rss>"), true);
-            Assert.Throws<NullReferenceException>(() => channel.ReadNews());
+            channel.ReadNews();
+            Assert.Equal("", channel.title);
+            Assert.Equal("x", Assert.Single(channel.news).Title);
         }
     }
 }

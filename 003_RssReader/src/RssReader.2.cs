@@ -136,13 +136,17 @@ namespace RssReader
         {
             try
             {
-                // SelectedIndices[0] throws when nothing is selected, and that lands in the catch
-                // below along with any read failure. The listed title is not refreshed.
+                // SelectedIndices[0] throws when nothing is selected; a read failure is reported
+                // as in Add channel. The listed title is not refreshed.
                 channelList[listViewChannel.SelectedIndices[0]].ReadNews();
+            }
+            catch (ArgumentOutOfRangeException)
+            {
+                MessageBox.Show("Channel not selected", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception)
             {
-                MessageBox.Show("Channel not selected", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("Connection error", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -155,9 +159,21 @@ namespace RssReader
             {
                 FileStream fs = new FileStream(opfileDialog.FileName, FileMode.Open, FileAccess.Read);
                 XmlSerializer xmlSerializer = new XmlSerializer(typeof(List<RssChannel>), new Type[] { typeof(RssChannel) });
-                //Десериализация списка каналов
-                channelList = (List<RssChannel>)xmlSerializer.Deserialize(fs);
-                fs.Close();
+                try
+                {
+                    //Десериализация списка каналов
+                    channelList = (List<RssChannel>)xmlSerializer.Deserialize(fs);
+                }
+                catch (InvalidOperationException)
+                {
+                    // A file that is not a saved channel list leaves the list as it was.
+                    MessageBox.Show("Wrong channels file", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                finally
+                {
+                    fs.Close();
+                }
                 // The rows are rebuilt in list order so their positions match channelList again.
                 listViewChannel.Items.Clear();
                 //Построение списка каналов в ListView

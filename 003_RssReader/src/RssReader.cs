@@ -72,16 +72,16 @@ namespace RssReader
                     MessageBox.Show("Cann't find local file", "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     return;
                 }
-                StreamReader sr = new StreamReader(URL);
                 // LoadXml takes an already decoded string, so the encoding comes from StreamReader
                 // (byte order mark, else UTF-8), not from the XML declaration.
-                xml.LoadXml(sr.ReadToEnd());
+                using (StreamReader sr = new StreamReader(URL))
+                    xml.LoadXml(sr.ReadToEnd());
             }
             else
             {
-                WebClient wb = new WebClient();
-                StreamReader sr = new StreamReader(wb.OpenRead(URL));
-                xml.LoadXml(sr.ReadToEnd());
+                using (WebClient wb = new WebClient())
+                using (StreamReader sr = new StreamReader(wb.OpenRead(URL)))
+                    xml.LoadXml(sr.ReadToEnd());
             }
 
             ParseNews(xml);
@@ -97,9 +97,10 @@ namespace RssReader
             XmlNode root = doc.DocumentElement;
             //Получения названия потока
             XmlNode channelTitle = root.SelectSingleNode("channel/title");
-            // SelectSingleNode returns null when there is no channel/title, so such a document
-            // throws here before any item is read.
-            title = channelTitle.InnerText;
+            // SelectSingleNode returns null when there is no channel/title; the title then stays
+            // as it was and the items are still read.
+            if (channelTitle != null)
+                title = channelTitle.InnerText;
             //Выбор новостей
             XmlNodeList chanelNews = root.SelectNodes("channel/item");
             //Обработка каждой новости
