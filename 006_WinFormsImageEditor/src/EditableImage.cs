@@ -75,7 +75,7 @@ namespace WinFormsImageEditor {
                 }
             }
 
-            currentBitmap = (Bitmap)tempImage.Clone();
+            currentBitmap = tempImage;
         }
         public void SetInvert() {
             Bitmap tempImage = (Bitmap)currentBitmap.Clone();
@@ -91,14 +91,14 @@ namespace WinFormsImageEditor {
                 }
             }
 
-            currentBitmap = (Bitmap)tempImage.Clone();
+            currentBitmap = tempImage;
         }
         public void RotateFlip(RotateFlipType rotateFlipType) {
             Bitmap tempImage = (Bitmap)currentBitmap.Clone();
 
             tempImage.RotateFlip(rotateFlipType);
 
-            currentBitmap = (Bitmap)tempImage.Clone();
+            currentBitmap = tempImage;
         }
         ///<summary>
         ///bilinear interpolation
@@ -165,7 +165,7 @@ namespace WinFormsImageEditor {
                     }
                 }
 
-                currentBitmap = (Bitmap)bm.Clone();
+                currentBitmap = bm;
             }
         }
 
@@ -186,20 +186,20 @@ namespace WinFormsImageEditor {
                     int cG = c.G + brightness;
                     int cB = c.B + brightness;
 
-                    if (cR < 0) cR = 1;
+                    if (cR < 0) cR = 0;
                     if (cR > 255) cR = 255;
 
-                    if (cG < 0) cG = 1;
+                    if (cG < 0) cG = 0;
                     if (cG > 255) cG = 255;
 
-                    if (cB < 0) cB = 1;
+                    if (cB < 0) cB = 0;
                     if (cB > 255) cB = 255;
 
                     temp.SetPixel(i, j, Color.FromArgb((byte)cR, (byte)cG, (byte)cB));
                 }
             }
 
-            currentBitmap = (Bitmap)temp.Clone();
+            currentBitmap = temp;
         }
 
         // The contrast has a range from -100 to 100
@@ -254,7 +254,7 @@ namespace WinFormsImageEditor {
                 }
             }
 
-            currentBitmap = (Bitmap)temp.Clone();
+            currentBitmap = temp;
         }
         public void InsertText(String text, float xPosition, float yPosition, 
                                Font font, Color color) {
@@ -263,8 +263,10 @@ namespace WinFormsImageEditor {
             Brush brush = new SolidBrush(color);
 
             g.DrawString(text, font, brush, xPosition, yPosition);
+            g.Dispose();
+            brush.Dispose();
 
-            currentBitmap = (Bitmap)tempBitmap.Clone();
+            currentBitmap = tempBitmap;
         }
         /// <summary>
         /// DrawCurve draws a cardinal spline through the points in list order.
@@ -272,11 +274,14 @@ namespace WinFormsImageEditor {
         public void Draw(List<PointF> list, Color color, float width) {
             Bitmap tempBitmap = (Bitmap)currentBitmap.Clone();
             Graphics g = Graphics.FromImage(tempBitmap);
+            Pen pen = new Pen(color, width);
             
-            g.DrawCurve(new Pen(color, width),
+            g.DrawCurve(pen,
                         list.ToArray());
+            g.Dispose();
+            pen.Dispose();
 
-            currentBitmap = (Bitmap)tempBitmap.Clone();
+            currentBitmap = tempBitmap;
         }
         public void Crop(int xPosition, int yPosition, int width, int height) {
             Bitmap tempBitmap = (Bitmap)currentBitmap.Clone();
@@ -291,6 +296,7 @@ namespace WinFormsImageEditor {
             Rectangle rect = new Rectangle(xPosition, yPosition, width, height);
 
             currentBitmap = tempBitmap.Clone(rect, tempBitmap.PixelFormat);
+            tempBitmap.Dispose();
         }
         /// <summary>
         /// Keeps the unshaded bitmap in prevCropAreaBitmap, so RemoveCropAreaDraw can restore it.
@@ -301,7 +307,8 @@ namespace WinFormsImageEditor {
             Bitmap tempBitmap = (Bitmap)prevCropAreaBitmap.Clone();
 
             Graphics g = Graphics.FromImage(tempBitmap);
-            Brush brush = new Pen(Color.FromArgb(150, Color.White)).Brush;
+            Pen pen = new Pen(Color.FromArgb(150, Color.White));
+            Brush brush = pen.Brush;
 
             Rectangle topRect = new Rectangle(0, 0, currentBitmap.Width, yPosition);
             Rectangle leftRect = new Rectangle(0, yPosition, xPosition, height);
@@ -316,8 +323,11 @@ namespace WinFormsImageEditor {
             g.FillRectangle(brush, leftRect);
             g.FillRectangle(brush, bottomRect);
             g.FillRectangle(brush, rightRect);
+            g.Dispose();
+            brush.Dispose();
+            pen.Dispose();
 
-            currentBitmap = (Bitmap)tempBitmap.Clone();
+            currentBitmap = tempBitmap;
         }
         /// <summary>
         /// This only has something to restore after DrawOutCropArea has stored prevCropAreaBitmap.
@@ -336,9 +346,11 @@ namespace WinFormsImageEditor {
             double h = currentBitmap.Height;
             double theta = angle * Math.PI / 180.0;
 
-            // normalize the angle
+            // normalize the angle to one full turn
             while (theta < 0.0)
                 theta += 2 * Math.PI;
+            while (theta >= 2 * Math.PI)
+                theta -= 2 * Math.PI;
 
             double newWidth, newHeight, topAdjacent, topOpposite,
                    bottomAdjacent, bottomOpposite;
@@ -414,7 +426,7 @@ namespace WinFormsImageEditor {
                 // The points are truncated to int, so corners can shift by up to a pixel.
                 g.DrawImage(currentBitmap, points);
             }
-            bitmapToShow = (Bitmap)tempBitmap.Clone();
+            bitmapToShow = tempBitmap;
         }
     }
 }
