@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -152,6 +153,30 @@ namespace Labs.Tests
             Assert.Equal(new[] { "ann@localhost", "ann2@localhost" }, user.Mails);
             Assert.Equal(new[] { "IT" }, user.GetCategories);
             Assert.True(form.FindName("Ann"));
+        }
+
+        [Fact]
+        public void SubscriberMenusWorkWithNoCategoriesOrSubscribers()
+        {
+            using (frmMain form = new frmMain())
+            {
+                form.Show();
+                int open = Application.OpenForms.Count;
+                // nothing to edit or delete
+                Reflect.Call(form, "редактироватьПодписчикаToolStripMenuItem_Click", EventArgs.Empty);
+                Reflect.Call(form, "удалитьПодписчикаToolStripMenuItem_Click", EventArgs.Empty);
+                Assert.Equal(open, Application.OpenForms.Count);
+                // with no categories the add and edit dialogs open with no boxes
+                Reflect.Call(form, "deleteUserToolStripMenuItem1_Click", EventArgs.Empty);
+                User("Ann", "ann@localhost");
+                Reflect.Call(form, "редактироватьПодписчикаToolStripMenuItem_Click", EventArgs.Empty);
+                frmUsers[] dialogs = Application.OpenForms.OfType<frmUsers>().ToArray();
+                Assert.Equal(new[] { "Новый подписчик", "Редактировать подписчика" }, dialogs.Select(d => d.Text));
+                Assert.All(dialogs, d => Assert.Empty(d.gbxNews.Controls));
+                Assert.Equal("Ann", dialogs[1].cbxUserName.Text);
+                foreach (frmUsers dialog in dialogs)
+                    dialog.Close();
+            }
         }
 
         [Fact]

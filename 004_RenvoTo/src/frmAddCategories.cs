@@ -29,7 +29,7 @@ namespace RenvoTo
         // кнопка отмены
         private void btnCancelCategories_Click(object sender, EventArgs e)
         {
-            DestroyHandle();
+            Close();
         }
 
         // кнопка сохранить
@@ -82,7 +82,7 @@ namespace RenvoTo
                     // добавляем обьект категории в список категорий
                     frmMain.categories.Add(newCategory);
                     // закрываем форму
-                    DestroyHandle();
+                    Close();
                 }
                 // если имя пустое показываем сообщение об ошибке
                 else

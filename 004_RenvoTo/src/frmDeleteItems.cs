@@ -16,7 +16,7 @@ namespace RenvoTo
         // кнопка отмены
         private void btnCancelDeleteUser_Click(object sender, EventArgs e)
         {
-            DestroyHandle();
+            Close();
         }
 
         private void btnDeleteUsers_Click(object sender, EventArgs e)
@@ -35,7 +35,7 @@ namespace RenvoTo
             }
 
             // The form closes after deleting, whichever mode ran.
-            DestroyHandle();
+            Close();
         }
 
         // метод удаления категорий

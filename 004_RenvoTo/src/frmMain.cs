@@ -80,8 +80,14 @@ namespace RenvoTo
         {
             BinaryFormatter bFormatter = new BinaryFormatter();
             FileStream fStream = new FileStream(mainDirectory + "users.bin", FileMode.Create, FileAccess.Write);
-            bFormatter.Serialize(fStream, users);
-            fStream.Close();
+            try
+            {
+                bFormatter.Serialize(fStream, users);
+            }
+            finally
+            {
+                fStream.Close();
+            }
         }
 
         /// <summary>
@@ -91,8 +97,14 @@ namespace RenvoTo
         {
             BinaryFormatter bFormatter = new BinaryFormatter();
             FileStream fStream = new FileStream(mainDirectory + "categories.bin", FileMode.Create, FileAccess.Write);
-            bFormatter.Serialize(fStream, categories);
-            fStream.Close();
+            try
+            {
+                bFormatter.Serialize(fStream, categories);
+            }
+            finally
+            {
+                fStream.Close();
+            }
         }
 
         /// <summary>
@@ -108,14 +120,18 @@ namespace RenvoTo
             const int x = 15;
             int y = 30;
 
-            CheckBox chbx = new CheckBox();
-            // Assumes at least one category exists; an empty list throws
-            // ArgumentOutOfRangeException here.
-            chbx.Text = categories[0].CategoryName;
-            Point point = new Point(x, y);
-            chbx.Location = point;
-            chbx.AutoSize = true;
-            newUser.gbxNews.Controls.Add(chbx);
+            CheckBox chbx;
+            Point point;
+            // With no categories yet the dialog opens with no boxes.
+            if (categories.Count > 0)
+            {
+                chbx = new CheckBox();
+                chbx.Text = categories[0].CategoryName;
+                point = new Point(x, y);
+                chbx.Location = point;
+                chbx.AutoSize = true;
+                newUser.gbxNews.Controls.Add(chbx);
+            }
 
             // Checkboxes are stacked 20 pixels apart from y = 30, so the third category sits at y
             // = 70.
@@ -142,6 +158,9 @@ namespace RenvoTo
         /// </summary>
         private void редактироватьПодписчикаToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // With no subscribers there is nothing to edit.
+            if (users.Count == 0)
+                return;
             frmUsers newUser = new frmUsers();
             // This title puts frmUsers into edit mode, and its Load handler then takes oldName
             // from users[0].
@@ -162,23 +181,30 @@ namespace RenvoTo
             const int x = 15;
             int y = 30;
 
-            CheckBox chbx = new CheckBox();
-            chbx.Text = categories[0].CategoryName;
-            Point point = new Point(x, y);
-            chbx.Location = point;
-            chbx.AutoSize = true;
-
-            // A box is ticked when the first subscriber's category list contains its name exactly.
-            foreach (string str in users[0].GetCategories)
+            CheckBox chbx;
+            Point point;
+            // With no categories the editor opens with no boxes.
+            if (categories.Count > 0)
             {
-                Name = str;
-                if (Name == chbx.Text)
+                chbx = new CheckBox();
+                chbx.Text = categories[0].CategoryName;
+                point = new Point(x, y);
+                chbx.Location = point;
+                chbx.AutoSize = true;
+
+                // A box is ticked when the first subscriber's category list contains its name
+                // exactly.
+                foreach (string str in users[0].GetCategories)
                 {
-                    chbx.Checked = true;
-                    break;
+                    Name = str;
+                    if (Name == chbx.Text)
+                    {
+                        chbx.Checked = true;
+                        break;
+                    }
                 }
+                newUser.gbxNews.Controls.Add(chbx);
             }
-            newUser.gbxNews.Controls.Add(chbx);
 
             for (int i = 1; i < categories.Count; i++)
             {
@@ -206,10 +232,12 @@ namespace RenvoTo
         }
 
         /// <summary>
-        /// Lists every subscriber as a checkbox; an empty list throws at users[0].
+        /// Lists every subscriber as a checkbox; with none there is nothing to delete.
         /// </summary>
         private void удалитьПодписчикаToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            if (users.Count == 0)
+                return;
             frmDeleteItems delete = new frmDeleteItems();
             delete.Text = "Удалить подписчиков";
             delete.gbxDeleteUsers.Text = "Выберите удаляемых";
@@ -258,6 +286,9 @@ namespace RenvoTo
         /// </summary>
         private void deleteCategoriesToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // With no categories there is nothing to delete.
+            if (categories.Count == 0)
+                return;
             frmDeleteItems delete = new frmDeleteItems();
             delete.Text = "Удалить категории";
             delete.gbxDeleteUsers.Text = "Выберите удаляемые";
@@ -290,6 +321,9 @@ namespace RenvoTo
 
         private void редактироватьКатегориюToolStripMenuItem_Click(object sender, EventArgs e)
         {
+            // With no categories there is nothing to edit.
+            if (categories.Count == 0)
+                return;
             frmAddCategories newCategory = new frmAddCategories();
 
             newCategory.Text = "Редактировать категорию";

@@ -13,16 +13,23 @@ namespace RenvoTo
         // обработка кнопки отмены
         private void btnCancel_Click(object sender, EventArgs e)
         {   // простое закрытие формы
-            DestroyHandle();
+            Close();
         }
         private void btnOK_Click(object sender, EventArgs e)
         {
             // если выбрано указания времени в секундах
             if (rbtnOtherTime.Checked)
             {   // записываем время
+                int seconds;
+                // Text that is not a number of seconds sets and saves nothing.
+                if (!int.TryParse(tbxTimeInSeconds.Text, out seconds))
+                {
+                    MessageBox.Show("Введите время в секундах!", "Ошибка!!!");
+                    return;
+                }
                 // Both fields get the same value. FileMode.Create overwrites any earlier
                 // timer.txt.
-                frmMain.time = frmMain.currentTime = int.Parse(tbxTimeInSeconds.Text);
+                frmMain.time = frmMain.currentTime = seconds;
                 // создаем файл для записи в него времени
                 // по которому будет срабатывать отправка новостей
                 System.IO.FileStream fs =
@@ -46,7 +53,7 @@ namespace RenvoTo
                 sw.Close();
                 fs.Close();
             }
-            DestroyHandle();
+            Close();
         }
 
         /// <summary>

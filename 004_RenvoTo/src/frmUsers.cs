@@ -31,8 +31,8 @@ namespace RenvoTo
 
         private void btnUsersCancel_Click(object sender, EventArgs e)
         {
-            // Cancel destroys the window handle and leaves the shared list unchanged.
-            this.DestroyHandle();
+            // Cancel closes the window and leaves the shared list unchanged.
+            this.Close();
         }
 
         private void btnUsersSave_Click(object sender, EventArgs e)
@@ -73,7 +73,7 @@ namespace RenvoTo
 
                     frmMain.users.Add(newUser);
 
-                    this.DestroyHandle();
+                    this.Close();
                 }
                 else
                 {
@@ -158,7 +158,7 @@ namespace RenvoTo
                     // list.
                     frmMain.users.RemoveAt(numberOfUser);
                     frmMain.users.Insert(numberOfUser, TempUser);
-                    this.DestroyHandle();
+                    this.Close();
                 }
                 else
                 {
