@@ -14,6 +14,7 @@ namespace WindowsFormsApplication1
         public static extern MEMORYSTATUSx86 memoryUsage();
         private int cpu ;
         private MEMORYSTATUSx86 mstat;
+        private readonly object mstatLock = new object();
         
         public GUIWindow()
         {
@@ -37,7 +38,9 @@ namespace WindowsFormsApplication1
         {
             while (true) {
                 cpu=cpuUsage();
-                mstat=memoryUsage();
+                MEMORYSTATUSx86 sample=memoryUsage();
+                lock (mstatLock)
+                    mstat=sample;
             }
             
         }
@@ -48,6 +51,10 @@ namespace WindowsFormsApplication1
         private void timer1_Tick(object sender, EventArgs e)
         {
             labelCpuValue.Text = System.Convert.ToString(cpu)+'%' ;
+            // One whole sample: the polling thread replaces mstat under the same lock.
+            MEMORYSTATUSx86 mstat;
+            lock (mstatLock)
+                mstat = this.mstat;
             // Dividing the byte counts by 1024 gives kilobytes, e.g. 8589934592 bytes shows as
             // 8388608kb.
             labelMemTotalValue.Text = System.Convert.ToString(@mstat.dwTotalPhys/1024) + "kb";
