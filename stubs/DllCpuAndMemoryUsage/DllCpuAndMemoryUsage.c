@@ -1,5 +1,6 @@
 /*
- * Stand-in for DllCpuAndMemoryUsage.dll, the native library that 001's GUIWindow imports.
+ * Stand-in for DllCpuAndMemoryUsage.dll, the native library that WindowsFormsApplication1's
+ * GUIWindow imports.
  * Built with gcc into libDllCpuAndMemoryUsage.so, which Mono's DllImport finds beside the exe.
  * cpuUsage: the CPU load in percent over a short sampling interval, from /proc/stat.
  * memoryUsage: physical memory and page file (physical plus swap) in bytes, from /proc/meminfo.
