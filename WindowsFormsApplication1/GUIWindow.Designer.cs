@@ -176,8 +176,8 @@ namespace WindowsFormsApplication1
             this.Name = "GUIWindow";
             this.ShowInTaskbar = false;
             this.Text = "CPU&Memory Usage";
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.Form1_FormClosed);
-            this.Resize += new System.EventHandler(this.Form1_Resize);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.GUIWindow_FormClosed);
+            this.Resize += new System.EventHandler(this.GUIWindow_Resize);
             this.groupBoxMemory.ResumeLayout(false);
             this.groupBoxMemory.PerformLayout();
             this.ResumeLayout(false);

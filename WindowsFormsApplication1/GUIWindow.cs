@@ -7,7 +7,7 @@ namespace WindowsFormsApplication1
 {
     public partial class GUIWindow : Form
     {
-        private Thread t ;
+        private Thread pollingThread ;
         [DllImport("DllCpuAndMemoryUsage.dll")]
         public static extern int cpuUsage();
         [DllImport("DllCpuAndMemoryUsage.dll")]
@@ -21,18 +21,19 @@ namespace WindowsFormsApplication1
             InitializeComponent();
             // The loop in secondThread never returns, so polling runs in this thread instead of on
             // the UI thread, where it would block the form.
-            t = new Thread(secondThread);
-            t.Start();
+            pollingThread = new Thread(secondThread);
+            pollingThread.Start();
         }
         private void notifyIcon1_MouseDoubleClick(object sender, MouseEventArgs e)
         {
             // Under Mono, Show() raises Resize while the window is still minimised, and
-            // Form1_Resize would hide it again, so that handler waits until the restore is done.
-            this.Resize -= Form1_Resize;
+            // GUIWindow_Resize would hide it again, so that handler waits until the restore is
+            // done.
+            this.Resize -= GUIWindow_Resize;
             this.Show();
             this.WindowState = FormWindowState.Normal;
             this.Activate();
-            this.Resize += Form1_Resize;
+            this.Resize += GUIWindow_Resize;
         }
         private void secondThread()
         {
@@ -57,14 +58,14 @@ namespace WindowsFormsApplication1
                 mstat = this.mstat;
             // Dividing the byte counts by 1024 gives kilobytes, e.g. 8589934592 bytes shows as
             // 8388608kb.
-            labelMemTotalValue.Text = System.Convert.ToString(@mstat.dwTotalPhys/1024) + "kb";
-            labelMemFreeValue.Text = System.Convert.ToString(@mstat.dwAvailPhys/1024) + "kb";
+            labelMemTotalValue.Text = System.Convert.ToString(mstat.dwTotalPhys/1024) + "kb";
+            labelMemFreeValue.Text = System.Convert.ToString(mstat.dwAvailPhys/1024) + "kb";
            
-            labelPageFileTotalValue.Text = System.Convert.ToString(@mstat.dwTotalPageFile/1024) + "kb";
-            labelPageFileFreeValue.Text = System.Convert.ToString(@mstat.dwAvailPageFile/1024) + "kb";
+            labelPageFileTotalValue.Text = System.Convert.ToString(mstat.dwTotalPageFile/1024) + "kb";
+            labelPageFileFreeValue.Text = System.Convert.ToString(mstat.dwAvailPageFile/1024) + "kb";
         }
 
-        private void Form1_Resize(object sender, EventArgs e)
+        private void GUIWindow_Resize(object sender, EventArgs e)
         {
             if (WindowState == FormWindowState.Minimized)
             {
@@ -72,11 +73,11 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        private void GUIWindow_FormClosed(object sender, FormClosedEventArgs e)
         {
             // Ends the polling loop, which never exits on its own; the tray icon can still restore
             // a hidden window, so closing the form is the point where polling stops.
-            t.Abort();
+            pollingThread.Abort();
         }
     }
 }

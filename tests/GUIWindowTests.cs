@@ -67,7 +67,7 @@ namespace Labs.Tests
         {
             GUIWindow window = new GUIWindow();
             window.Show();
-            Thread poller = Reflect.Field<Thread>(window, "t");
+            Thread poller = Reflect.Field<Thread>(window, "pollingThread");
             Assert.True(poller.IsAlive);
             window.Close();
             Assert.True(poller.Join(5000));
