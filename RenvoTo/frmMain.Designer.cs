@@ -18,7 +18,7 @@ namespace RenvoTo
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.USERToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.UsersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.deleteUserToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
+            this.addUserToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.редактироватьПодписчикаToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.удалитьПодписчикаToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.newsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -44,7 +44,7 @@ namespace RenvoTo
 
             this.USERToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
                 this.UsersToolStripMenuItem,
-                this.deleteUserToolStripMenuItem1,
+                this.addUserToolStripMenuItem,
                 this.редактироватьПодписчикаToolStripMenuItem,
                 this.удалитьПодписчикаToolStripMenuItem});
             this.USERToolStripMenuItem.Name = "USERToolStripMenuItem";
@@ -56,11 +56,11 @@ namespace RenvoTo
             this.UsersToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
             this.UsersToolStripMenuItem.Text = "Подписчики";
 
-            this.deleteUserToolStripMenuItem1.BackColor = System.Drawing.Color.Silver;
-            this.deleteUserToolStripMenuItem1.Name = "deleteUserToolStripMenuItem1";
-            this.deleteUserToolStripMenuItem1.Size = new System.Drawing.Size(223, 22);
-            this.deleteUserToolStripMenuItem1.Text = "Добавить подписчика";
-            this.deleteUserToolStripMenuItem1.Click += new System.EventHandler(this.deleteUserToolStripMenuItem1_Click);
+            this.addUserToolStripMenuItem.BackColor = System.Drawing.Color.Silver;
+            this.addUserToolStripMenuItem.Name = "addUserToolStripMenuItem";
+            this.addUserToolStripMenuItem.Size = new System.Drawing.Size(223, 22);
+            this.addUserToolStripMenuItem.Text = "Добавить подписчика";
+            this.addUserToolStripMenuItem.Click += new System.EventHandler(this.addUserToolStripMenuItem_Click);
 
             this.редактироватьПодписчикаToolStripMenuItem.BackColor = System.Drawing.Color.Silver;
             this.редактироватьПодписчикаToolStripMenuItem.Name = "редактироватьПодписчикаToolStripMenuItem";
@@ -143,7 +143,7 @@ namespace RenvoTo
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem USERToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem UsersToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem deleteUserToolStripMenuItem1;
+        private System.Windows.Forms.ToolStripMenuItem addUserToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem newsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem categoriesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem addCategoriesToolStripMenuItem;

@@ -60,7 +60,6 @@ namespace RenvoTo
                 fStream.Close();
             }
 
-            bFormatter = new BinaryFormatter();
             if (File.Exists(mainDirectory + "categories.bin"))
             {
                 fStream = new FileStream(mainDirectory + "categories.bin", FileMode.Open, FileAccess.Read);
@@ -108,10 +107,9 @@ namespace RenvoTo
         }
 
         /// <summary>
-        /// Despite its name, this handler opens the add-subscriber dialog, which the designer
-        /// labels "Добавить подписчика".
+        /// Opens the add-subscriber dialog, "Добавить подписчика".
         /// </summary>
-        private void deleteUserToolStripMenuItem1_Click(object sender, EventArgs e)
+        private void addUserToolStripMenuItem_Click(object sender, EventArgs e)
         {
             frmUsers newUser = new frmUsers();
             // frmUsers reads this title in Load and Save to choose between adding and editing, so
@@ -167,12 +165,9 @@ namespace RenvoTo
             newUser.Text = "Редактировать подписчика";
             newUser.cbxUserName.Text = users[0].UserName;
 
-            string Name;
-
             foreach (string str in users[0].Mails)
             {
-                Name = str;
-                newUser.tbxMails.Text += Name + "\r\n";
+                newUser.tbxMails.Text += str + "\r\n";
             }
 
             foreach (UserClass user in users)
@@ -196,8 +191,7 @@ namespace RenvoTo
                 // exactly.
                 foreach (string str in users[0].GetCategories)
                 {
-                    Name = str;
-                    if (Name == chbx.Text)
+                    if (str == chbx.Text)
                     {
                         chbx.Checked = true;
                         break;
@@ -217,8 +211,7 @@ namespace RenvoTo
 
                 foreach (string str in users[0].GetCategories)
                 {
-                    Name = str;
-                    if (Name == chbx.Text)
+                    if (str == chbx.Text)
                     {
                         chbx.Checked = true;
                         break;
@@ -386,7 +379,6 @@ namespace RenvoTo
         {
             UsersToolStripMenuItem.DropDownItems.Clear();
             ToolStripMenuItem TSmenuItemUser, TSmenuItemMails, TSmenuItemURL;
-            string URL;
 
             foreach (UserClass user in users)
             {
@@ -400,8 +392,7 @@ namespace RenvoTo
 
                 foreach (string mails in user.Mails)
                 {
-                    URL = mails;
-                    TSmenuItemURL = new ToolStripMenuItem(URL);
+                    TSmenuItemURL = new ToolStripMenuItem(mails);
                     TSmenuItemURL.BackColor = Color.Silver;
                     TSmenuItemMails.DropDownItems.Add(TSmenuItemURL);
                 }
@@ -412,8 +403,7 @@ namespace RenvoTo
 
                 foreach (string category in user.GetCategories)
                 {
-                    URL = category;
-                    TSmenuItemURL = new ToolStripMenuItem(URL);
+                    TSmenuItemURL = new ToolStripMenuItem(category);
                     TSmenuItemURL.BackColor = Color.Silver;
                     TSmenuItemMails.DropDownItems.Add(TSmenuItemURL);
                 }

@@ -142,7 +142,7 @@ namespace RenvoTo
             this.rbtnOtherTime.TabIndex = 6;
             this.rbtnOtherTime.Text = "Другое время в секундах";
             this.rbtnOtherTime.UseVisualStyleBackColor = true;
-            this.rbtnOtherTime.CheckedChanged += new System.EventHandler(this.radioButton1_CheckedChanged);
+            this.rbtnOtherTime.CheckedChanged += new System.EventHandler(this.rbtnOtherTime_CheckedChanged);
             // 
             // tbxTimeInSeconds
             // 

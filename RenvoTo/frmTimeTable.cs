@@ -43,13 +43,13 @@ namespace RenvoTo
             }
             else
             {
-                frmMain.time = frmMain.currentTime = res;
+                frmMain.time = frmMain.currentTime = interval;
 
                 System.IO.FileStream fs =
                     new System.IO.FileStream(frmMain.mainDirectory + "timer.txt",
                     System.IO.FileMode.Create, System.IO.FileAccess.Write);
                 System.IO.StreamWriter sw = new System.IO.StreamWriter(fs);
-                sw.Write(res.ToString());
+                sw.Write(interval.ToString());
                 sw.Close();
                 fs.Close();
             }
@@ -60,46 +60,46 @@ namespace RenvoTo
         /// The default of 60 matches rbtnEveryMinute, which is checked at design time. Pressing OK
         /// without touching the options stores 60.
         /// </summary>
-        long res = 60;
+        long interval = 60;
 
         private void rbtnEveryMinute_CheckedChanged(object sender, EventArgs e)
         {
-            res = 60;
+            interval = 60;
             tbxTimeInSeconds.Visible = false;
         }
 
         private void rbtnEveryHour_CheckedChanged(object sender, EventArgs e)
         {
-            res = 3600;
+            interval = 3600;
             tbxTimeInSeconds.Visible = false;
         }
 
         private void rbtnEveryDay_CheckedChanged(object sender, EventArgs e)
         {
             // 3600 * 24 = 86400 seconds.
-            res = 3600 * 24;
+            interval = 3600 * 24;
             tbxTimeInSeconds.Visible = false;
         }
 
         private void rbtnEveryThreeDays_CheckedChanged(object sender, EventArgs e)
         {
             // 3600 * 24 * 3 = 259200 seconds.
-            res = 3600 * 24 * 3;
+            interval = 3600 * 24 * 3;
             tbxTimeInSeconds.Visible = false;
         }
 
         private void rbtnEveryWeek_CheckedChanged(object sender, EventArgs e)
         {
             // 3600 * 24 * 7 = 604800 seconds.
-            res = 3600 * 24 * 7;
+            interval = 3600 * 24 * 7;
             tbxTimeInSeconds.Visible = false;
         }
 
         /// <summary>
-        /// Only shows the text box and leaves res unchanged. When this option is checked, OK reads
-        /// the text box instead.
+        /// Only shows the text box and leaves interval unchanged. When this option is checked, OK
+        /// reads the text box instead.
         /// </summary>
-        private void radioButton1_CheckedChanged(object sender, EventArgs e)
+        private void rbtnOtherTime_CheckedChanged(object sender, EventArgs e)
         {
             tbxTimeInSeconds.Visible = true;
         }

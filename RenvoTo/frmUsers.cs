@@ -101,12 +101,9 @@ namespace RenvoTo
                     oldName = cbxUserName.Text;
                     numberOfUser = i;
 
-                    string Name;
-
                     foreach (string str in frmMain.users[i].Mails)
                     {
-                        Name = str;
-                        tbxMails.Text += Name + "\r\n";
+                        tbxMails.Text += str + "\r\n";
                     }
 
                     foreach (CheckBox chbx in gbxNews.Controls)
@@ -114,8 +111,7 @@ namespace RenvoTo
                         bool flag = false;
                         foreach (string str in frmMain.users[i].GetCategories)
                         {
-                            Name = str;
-                            if (Name == chbx.Text)
+                            if (str == chbx.Text)
                             {
                                 chbx.Checked = true;
                                 flag = true;

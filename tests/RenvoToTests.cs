@@ -167,7 +167,7 @@ namespace Labs.Tests
                 Reflect.Call(form, "удалитьПодписчикаToolStripMenuItem_Click", EventArgs.Empty);
                 Assert.Equal(open, Application.OpenForms.Count);
                 // with no categories the add and edit dialogs open with no boxes
-                Reflect.Call(form, "deleteUserToolStripMenuItem1_Click", EventArgs.Empty);
+                Reflect.Call(form, "addUserToolStripMenuItem_Click", EventArgs.Empty);
                 User("Ann", "ann@localhost");
                 Reflect.Call(form, "редактироватьПодписчикаToolStripMenuItem_Click", EventArgs.Empty);
                 frmUsers[] dialogs = Application.OpenForms.OfType<frmUsers>().ToArray();
