@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Net;
-using System.Net.Mail;
 
 using System.IO;
 
@@ -20,7 +19,6 @@ namespace Lab5RSS_Scheduler
         {
             this.channels = channels;
             this.client = client;
-            MailMessage msg = new MailMessage();
         }
 
         public string BuildHtml()
@@ -59,15 +57,15 @@ namespace Lab5RSS_Scheduler
                 }
                 // Output follows the client's category order; the heading repeats for every
                 // matching item.
-                foreach (var firstSR in channel.categoryList)
+                foreach (var category in channel.categoryList)
                 {
-                    foreach (var secondSR in channels[channel.ChannelIndex].news)
+                    foreach (var item in channels[channel.ChannelIndex].news)
                     {
-                        if (firstSR == secondSR.Category)
+                        if (category == item.Category)
                         {
-                            htmlNews += "<h3>Категория:" + WebUtility.HtmlEncode(firstSR) + "</h3>" + Environment.NewLine;
-                            htmlNews += "<h4>" + WebUtility.HtmlEncode(secondSR.Title) + "</h4>" + Environment.NewLine;
-                            htmlNews += "<p>" + WebUtility.HtmlEncode(secondSR.Discription) + "</p>" + Environment.NewLine;
+                            htmlNews += "<h3>Категория:" + WebUtility.HtmlEncode(category) + "</h3>" + Environment.NewLine;
+                            htmlNews += "<h4>" + WebUtility.HtmlEncode(item.Title) + "</h4>" + Environment.NewLine;
+                            htmlNews += "<p>" + WebUtility.HtmlEncode(item.Discription) + "</p>" + Environment.NewLine;
                         }
                     }
                 }
