@@ -47,7 +47,7 @@ namespace WinFormsImageEditor {
             if (currentBitmap != null && previousBitmap != null) {
                 Bitmap bmp = (Bitmap)currentBitmap.Clone();
                 currentBitmap = (Bitmap)previousBitmap.Clone();
-                previousBitmap = (Bitmap)bmp.Clone();
+                previousBitmap = bmp;
             }
         }
         public void ClearImage() {
@@ -195,7 +195,7 @@ namespace WinFormsImageEditor {
                     if (cB < 0) cB = 0;
                     if (cB > 255) cB = 255;
 
-                    temp.SetPixel(i, j, Color.FromArgb((byte)cR, (byte)cG, (byte)cB));
+                    temp.SetPixel(i, j, Color.FromArgb(cR, cG, cB));
                 }
             }
 
@@ -341,10 +341,9 @@ namespace WinFormsImageEditor {
         /// 112 and height ceil(50 + 43.3) = 94.
         /// </summary>
         public void RotateImage() {
-            float angle = Angle;
             double w = currentBitmap.Width;
             double h = currentBitmap.Height;
-            double theta = angle * Math.PI / 180.0;
+            double theta = Angle * Math.PI / 180.0;
 
             // normalize the angle to one full turn
             while (theta < 0.0)
